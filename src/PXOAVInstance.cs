@@ -1,0 +1,30 @@
+using System.Xml;
+using Artech.Architecture.Common.Objects;
+using Artech.Genexus.Common.Objects;
+using Artech.Packages.Patterns.Objects;
+
+namespace PuntoExe.Patterns.PXOAV
+{
+	public class PXOAVInstance
+	{
+		public DefinitionElement Definition;
+
+		public static PXOAVInstance Load(PatternInstance instance)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(instance.InstanceXml);
+			XmlElement element = doc.DocumentElement["Definition"];
+			PXOAVInstance objInstance = new PXOAVInstance();
+			objInstance.Definition = new DefinitionElement();
+			objInstance.Definition.AttributesPrefix = element.GetAttribute("AttributesPrefix");
+			foreach (KBObject obj in instance.Model.Objects)
+				if (obj is Transaction && obj.Name == element.GetAttribute("ParentTransaction"))
+					objInstance.Definition.ParentTransaction = (Transaction)obj;
+			return objInstance;
+		}
+	}
+}
+
+namespace PuntoExe.Patterns.PXOAV.Txt
+{
+}
