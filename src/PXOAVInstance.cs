@@ -17,8 +17,9 @@ namespace PuntoExe.Patterns.PXOAV
 			PXOAVInstance objInstance = new PXOAVInstance();
 			objInstance.Definition = new DefinitionElement();
 			objInstance.Definition.AttributesPrefix = element.GetAttribute("AttributesPrefix");
+			string parentTransaction = element.GetAttribute("ParentTransaction");
 			foreach (KBObject obj in instance.Model.Objects)
-				if (obj is Transaction && obj.Name == element.GetAttribute("ParentTransaction"))
+				if (obj is Transaction && obj.Name == parentTransaction)
 					objInstance.Definition.ParentTransaction = (Transaction)obj;
 			return objInstance;
 		}
