@@ -82,7 +82,7 @@ namespace Artech.TemplateEngine
 	GlobalOAVConfig.FromXml(objSettings);
 	GlobalConfigGeneral.FromXml(objSettings.ToXmlDocument());
 	ObjectVariables objVars=Variables.StandardVariables();
-	string attributesPrefix=objPXOAVInstance.Definition.AttributesPrefix;
+	string attributesPrefix=objPXOAVInstance.Definition != null ? objPXOAVInstance.Definition.AttributesPrefix : "";
 	string DefinitionAttributesSuffix=GlobalOAVConfig.Config.Suffix("DefinitionAttributes", attributesPrefix);
 	// This suffix is derived from DefinitionAttributesSuffix, so the Order variable's base
 	// attribute depends on the instance's attributes prefix.

@@ -15,6 +15,8 @@ namespace PuntoExe.Patterns.PXOAV
 			doc.LoadXml(instance.InstanceXml);
 			XmlElement element = doc.DocumentElement["Definition"];
 			PXOAVInstance objInstance = new PXOAVInstance();
+			if (element == null)
+				return objInstance;
 			objInstance.Definition = new DefinitionElement();
 			objInstance.Definition.AttributesPrefix = element.GetAttribute("AttributesPrefix");
 			string parentTransaction = element.GetAttribute("ParentTransaction");

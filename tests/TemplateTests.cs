@@ -31,7 +31,7 @@ public class TemplateTests
 		objModel.Objects.Add(objTransaction);
 		PatternInstance objInstance = new PatternInstance();
 		objInstance.Model = objModel;
-		objInstance.InstanceXml = "<Instance><Definition AttributesPrefix=\"Prod\" ParentTransaction=\"" + parentTransaction + "\" /></Instance>";
+		objInstance.InstanceXml = parentTransaction == null ? "<Instance />" : "<Instance><Definition AttributesPrefix=\"Prod\" ParentTransaction=\"" + parentTransaction + "\" /></Instance>";
 		ITemplateInterface objTemplate = (ITemplateInterface)TemplatesClassesFactory.GetTemplateInstance(Name);
 		objTemplate.PropertiesObject["Instance"] = objInstance;
 		StringWriter writer = new StringWriter();
@@ -58,6 +58,7 @@ public class TemplateTests
 	public void RenderWithoutParentTransactionWritesTheFixedVariablesAlone()
 	{
 		Assert.Equal(Fixed + End, Render("Customer"));
+		Assert.Equal(Fixed.Replace("\"Prod", "\"") + End, Render(null));
 	}
 
 	[Fact]
