@@ -18,7 +18,6 @@ class Program
 		objModel.PatternSettings = File.ReadAllText(args[0]);
 		Transaction objTransaction = new Transaction();
 		objTransaction.Name = args[2];
-		objTransaction.Model = objModel;
 		for (int i = 3; i < args.Length; i++)
 			objTransaction.KeyAttributes.Add(args[i]);
 		objModel.Objects.Add(objTransaction);
