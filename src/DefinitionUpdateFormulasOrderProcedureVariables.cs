@@ -91,8 +91,8 @@ namespace Artech.TemplateEngine
 	objVars.AddBasedOnAttribute("OAVAttributeId","",GlobalOAVConfig.Config.SystemSubtypeAttribute("OAVAttributeId", attributesPrefix));
 	objVars.AddSDT("FormulaOrders","","OAVFormulaOrderCollection");
 	objVars.AddSDT("FormulaItem","","OAVFormulaOrderCollection.OAVFormulaOrderCollectionItem");
-	objVars.AddCommon("Find","",(Artech.Genexus.Common.eDBType)eDBType.CHARACTER);
-	objVars.AddCommon("FormulaOK","",(Artech.Genexus.Common.eDBType)eDBType.CHARACTER);
+	objVars.AddCommon("Find","",eDBType.CHARACTER);
+	objVars.AddCommon("FormulaOK","",eDBType.CHARACTER);
 	objVars.AddBasedOnDomain("Index","","VarLen");
 	objVars.AddBasedOnAttribute("Order","",DefinitionFormulaOrderSuffix);
 	// Transaction key variables are appended after the fixed ones. They must be in objVars before
